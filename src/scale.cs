@@ -30,7 +30,7 @@ public class scale : MonoBehaviour {
 			down = true;
 			
 		}
-		if (tim >= 62) 
+		if (tim >= 60) 
 			
 			{
 			tim = 0;
