@@ -52,7 +52,7 @@ public static class Random {
 	public static int Range(int min, int max) => rng.Next(min, max);
 }
 
-public enum HideFlags { None = 0, HideAndDontSave = 61 }
+public enum HideFlags { HideAndDontSave = 61 }
 public enum KeyCode { Escape, LeftArrow, RightArrow, A, D, Space }
 
 public static class SleepTimeout {
