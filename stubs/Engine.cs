@@ -77,7 +77,8 @@ public static class Engine {
 	// The scripts of the objects that are active when their turn comes.
 	static IEnumerable<MonoBehaviour> Scripts() => objects.ToArray().Where(g => g.activeSelf).SelectMany(g => g.components.OfType<MonoBehaviour>().ToArray());
 
-	internal static IEnumerable<Collider> Colliders() => objects.Where(g => g.activeSelf).SelectMany(g => g.components.OfType<Collider>()).Where(c => c.enabled);
+	static IEnumerable<T> Active<T>() => objects.Where(g => g.activeSelf).SelectMany(g => g.components.OfType<T>());
+	internal static IEnumerable<Collider> Colliders() => Active<Collider>().Where(c => c.enabled);
 
 	internal static void Send(GameObject g, string message, object arg = null) {
 		if (g.activeSelf) foreach (MonoBehaviour b in g.components.OfType<MonoBehaviour>().ToArray()) Call(b, message, arg);
@@ -90,7 +91,7 @@ public static class Engine {
 
 	// Moves each rigidbody, then sends Enter for the boxes that came to overlap and Exit for those that parted.
 	static void Step() {
-		foreach (Rigidbody r in objects.Where(g => g.activeSelf).SelectMany(g => g.components.OfType<Rigidbody>())) {
+		foreach (Rigidbody r in Active<Rigidbody>()) {
 			r.velocity *= 1 / (1 + r.drag * Time.deltaTime);
 			r.transform.position += r.velocity * Time.deltaTime;
 		}
