@@ -4,7 +4,7 @@ using System;
 using UnityEngine;
 
 public static class Program {
-	static void Play(int frames) {
+	public static void Play(int frames) {
 		for (int i = 0; i < frames; i++) Engine.Frame();
 	}
 
@@ -13,7 +13,7 @@ public static class Program {
 		for (int i = 0; i < 20000 && !done(); i++) Engine.Frame();
 	}
 
-	static void Hold(KeyCode key, int frames) {
+	public static void Hold(KeyCode key, int frames) {
 		Input.held.Add(key);
 		Play(frames);
 		Input.held.Remove(key);
@@ -25,7 +25,7 @@ public static class Program {
 		Input.acceleration = Vector3.zero;
 	}
 
-	static GameObject Find(string name) => Engine.objects.Find(g => g.name == name);
+	public static GameObject Find(string name) => Engine.objects.Find(g => g.name == name);
 
 	public static void Main() {
 		Engine.Start("Menu", Scenes.All);

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Program;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -21,17 +22,6 @@ public class Jobs {
 		Engine.Start(scene, Scenes.All);
 	}
 
-	protected static void Play(int frames) {
-		for (int i = 0; i < frames; i++) Engine.Frame();
-	}
-
-	protected static void Hold(KeyCode key, int frames) {
-		Input.held.Add(key);
-		Play(frames);
-		Input.held.Remove(key);
-	}
-
-	protected static GameObject Find(string name) => Engine.objects.Find(g => g.name == name);
 	protected static GameObject Bike => Find("hit");
 	protected static GameObject Copy(GameObject prefab, Vector3 at) => (GameObject)UnityEngine.Object.Instantiate(prefab, at, prefab.transform.rotation);
 	protected static Vector3 At(float x, float z) => new Vector3(x, 0.5f, z);
