@@ -15,6 +15,7 @@ void Start () {
 // for a full second.
 cnt1 = 4;
 countdown=0;
+Time.timeScale=1;
 bgsound.SetActive(false);
 }
 

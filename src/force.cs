@@ -21,6 +21,7 @@ void Start () {
 r1=180;
 reverse=true;
 carspeed=100;
+Time.timeScale=1;
 // The int Random.Range picks 1..3.
 city=Random.Range(1,4);
 jump=false;

@@ -87,7 +87,8 @@ public class Jobs {
 	[Fact]
 	public void CountdownShowsThreeTwoOneThenStartsTheRace() {
 		Start("Game");
-		Play(195);
+		Time.timeScale = 0; // as left by a car hit in the city
+		Play(196);
 		Assert.Equal(new[] { "CountText shows 3", "CountText shows 2", "CountText shows 1" }, Lines.Where(l => l.StartsWith("CountText")));
 		Assert.Equal(3, Printed("Sound tick"));
 		Assert.False(Speed.gameon1 || Speed.gamestart || Tild.is_Tilt || rotate.gameon || Find("bgsound").activeSelf);
@@ -182,6 +183,10 @@ public class Jobs {
 		Play(1);
 		Assert.Equal(1, Force.carspeed);
 		Assert.Equal(0, Time.timeScale);
+		Hold(KeyCode.Escape, 1);
+		Engine.Click(Find("Play"));
+		Play(3);
+		Assert.Equal(2, Find("car").transform.position.z, 3);
 	}
 
 	[Fact]
