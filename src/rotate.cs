@@ -11,6 +11,7 @@ public class rotate : MonoBehaviour {
 	public bool cityview = true;
 	static public bool gameon;
 	public int speedcnt;
+	int Rand;
 
 
 	// Use this for initialization
@@ -80,9 +81,6 @@ public class rotate : MonoBehaviour {
 			}
 			
 		
-		int Rand;
-		
-		Rand = Random.Range(1,3); // generate a random value between 1 and 2
 		if ((cityview == bn) ) // if the scene is city view
 			
 			{
@@ -114,7 +112,7 @@ public class rotate : MonoBehaviour {
 				
 				GetComponent<Rigidbody>().AddRelativeTorque(-20000,0,0);
 				Vector3 angles = transform.localEulerAngles;
-				angles.x = Mathf.Clamp(transform.localEulerAngles.x,1,-45); // clamp the x angle
+				angles.x = Mathf.Clamp(Mathf.DeltaAngle(0,transform.localEulerAngles.x),-45,1); // clamp the x angle
 				transform.localEulerAngles = angles;
 				
 			}
@@ -191,7 +189,7 @@ public class rotate : MonoBehaviour {
 		if ((collision.gameObject.name == "CityChangept")) // at the city change point switch to city view
 			
 		{
-			
+			Rand = Random.Range(1,3); // generate a random value between 1 and 2
 			cityview = true;
 			
 		}

@@ -44,6 +44,8 @@ public static class Mathf {
 	public static float Clamp(float value, float min, float max) => value < min ? min : value > max ? max : value;
 	public static float Max(float a, float b) => Math.Max(a, b);
 	public static float Ceil(float f) => MathF.Ceiling(f);
+	// The turn from current to target, -180 to 180.
+	public static float DeltaAngle(float current, float target) => ((target - current) % 360 + 540) % 360 - 180;
 }
 
 // Seeded at each start of the program, so that a run plays the same each time.

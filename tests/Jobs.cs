@@ -334,13 +334,18 @@ public class Jobs {
 		Assert.Equal(15, Bike.GetComponent<Rigidbody>().velocity.z);
 		Assert.Equal(-7, jump.whlspeed);
 		Copy(spawn.stunt, Bike.transform.position);
-		Play(2);
+		Bike.transform.localEulerAngles = new Vector3(300, 0, 0);
+		Play(1);
 		Assert.Equal(315, Bike.transform.localEulerAngles.x, 3);
+		Bike.transform.localEulerAngles = new Vector3(350, 0, 0);
+		Play(1);
+		Assert.Equal(350, Bike.transform.localEulerAngles.x, 3);
 		Play(250);
 		Assert.False(Bike.GetComponent<rotate>().jmppwr);
 		Bike.transform.position = At(0, 300);
 		Play(1);
 		Assert.NotEqual(Find("car1").activeSelf, Find("car2").activeSelf);
+		Assert.Single(Enumerable.Range(0, 10).Select(i => { Play(1); return Find("car1").activeSelf; }).Distinct());
 	}
 
 	[Fact]
