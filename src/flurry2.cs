@@ -6,7 +6,7 @@ public class flurry2 : MonoBehaviour {
 
 	float attempt;
 
-	string levelattempt;
+	string levelattempt = "levelattempt";
 	float levelattemptname;
 	// Use this for initialization
 

@@ -38,8 +38,8 @@ public static class PlayerPrefs {
 		? File.ReadAllLines(file).Select(l => l.Split('\t')).ToDictionary(p => p[0], p => float.Parse(p[1], CultureInfo.InvariantCulture))
 		: new Dictionary<string, float>();
 
-	public static float GetFloat(string key) => prefs.TryGetValue(key ?? "", out float v) ? v : 0;
-	public static void SetFloat(string key, float value) => prefs[key ?? ""] = value;
+	public static float GetFloat(string key) => prefs.TryGetValue(key, out float v) ? v : 0;
+	public static void SetFloat(string key, float value) => prefs[key] = value;
 	public static void SetInt(string key, int value) => SetFloat(key, value);
 	public static void Save() => File.WriteAllLines(file, prefs.Select(p => p.Key + "\t" + p.Value.ToString(CultureInfo.InvariantCulture)));
 }
