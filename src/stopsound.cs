@@ -18,9 +18,9 @@ public class stopsound : MonoBehaviour {
 		if (!( PlayerPrefs.GetFloat ("soundck") > 1))  {
 			PlayerPrefs.SetFloat ("vol", 1);
 			PlayerPrefs.Save ();
-			sound = false;
 			
 		}
+		sound = PlayerPrefs.GetFloat ("vol") > 0;
 	}
 	
 	// Update is called once per frame

@@ -398,6 +398,6 @@ public class Jobs {
 		Assert.Equal(1, PlayerPrefs.GetFloat("vol"));
 		Engine.Click(Find("Sound"));
 		Play(1);
-		Assert.Equal(1, AudioListener.volume);
+		Assert.Equal(0, AudioListener.volume);
 	}
 }
