@@ -14,10 +14,8 @@ public class jump : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool j;
-		j = true;
 	transform.Rotate (0, whlspeed, 0); // rotate the wheel
-		if (Input.GetKey(KeyCode.Space) && (gnd)==j)
+		if (Input.GetKey(KeyCode.Space) && gnd)
 			
 		{
 			

@@ -26,12 +26,7 @@ public class rotate : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool bn;
-		
-		bn=true;
-		
-		
-		if((gameon == bn )&&(runpwr !=bn)) // if the gameon is true start the race
+		if(gameon && !runpwr) // if the gameon is true start the race
 			
 			{
 			// the speed increase based on the frame count
@@ -81,7 +76,7 @@ public class rotate : MonoBehaviour {
 			}
 			
 		
-		if ((cityview == bn) ) // if the scene is city view
+		if (cityview) // if the scene is city view
 			
 			{
 			
@@ -101,7 +96,7 @@ public class rotate : MonoBehaviour {
 			}
 			
 		}
-		if ((jmppwr == bn)) // if the jmppwr is true
+		if (jmppwr) // if the jmppwr is true
 			
 			{
 			
@@ -126,7 +121,7 @@ public class rotate : MonoBehaviour {
 			
 			
 		}
-		if ((runpwr == bn )) // if the runpwr is true
+		if (runpwr) // if the runpwr is true
 			
 			{
 			
@@ -149,7 +144,7 @@ public class rotate : MonoBehaviour {
 			}
 		}
 		
-		if (stop ==bn) // if the stop is true then slow the car down
+		if (stop) // if the stop is true then slow the car down
 			
 			{
 			

@@ -13,8 +13,6 @@ public class scale : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool bn;
-		bn = true;
 		tim += 1;
 		if ((tim > 0) && (tim <= 30)) 
 
@@ -37,14 +35,14 @@ public class scale : MonoBehaviour {
 			
 		}
 
-		if (up == bn) 
+		if (up) 
 			
 			{
 			
 			transform.localScale += new Vector3 (0, 0.01f, 0); // increase the height
 		}
 		
-		if (down == bn) 
+		if (down) 
 			
 			{
 			

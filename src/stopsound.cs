@@ -39,11 +39,7 @@ public class stopsound : MonoBehaviour {
 		
 		// if i click on the sound
 		
-		bool fal,tru;
-		tru = true;
-		fal = false;
-		
-		if (sound == tru) 
+		if (sound) 
 			
 		{
 			//if the sound is true then make it to off and save it
@@ -53,7 +49,7 @@ public class stopsound : MonoBehaviour {
 			PlayerPrefs.Save ();
 			
 		}
-		else if (sound == fal)	
+		else if (!sound)	
 			
 		{
 			//if the sound is false then make it to on and save it
