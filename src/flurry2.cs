@@ -16,13 +16,13 @@ public class flurry2 : MonoBehaviour {
 		// Every Start adds one to the stored attempt count and saves it before the event is
 		// logged.
 		attempt = 1+PlayerPrefs.GetFloat(levelattempt); 
-		PlayerPrefs.SetFloat(levelattempt, (float)attempt);
+		PlayerPrefs.SetFloat(levelattempt, attempt);
 		PlayerPrefs.Save();
 		eventname="BIKE_RIDER_CARDBOARD: ";
 		// The logged value is read back from PlayerPrefs.
 		levelattemptname = PlayerPrefs.GetFloat(levelattempt);
 		FlurryManager.logEvent(eventname, new System.Collections.Hashtable { {
-				"Attempt",  (float)levelattemptname
+				"Attempt",  levelattemptname
 				
 			}});
 	}

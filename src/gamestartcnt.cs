@@ -9,9 +9,9 @@ public class GameStartCnt : MonoBehaviour {
 	void Update () {
 	// While cnt1 is above 3 this shows "3". After that the ceiling shows 3, 2, 1.
 	if(Counter.cnt1>3){
-	((TextMesh)GetComponent(typeof(TextMesh))).text="3";
+	GetComponent<TextMesh>().text="3";
 		}else{
-		((TextMesh)GetComponent(typeof(TextMesh))).text=string.Empty+Mathf.Ceil(Counter.cnt1);
+		GetComponent<TextMesh>().text=string.Empty+Mathf.Ceil(Counter.cnt1);
 		}
 	}
 }

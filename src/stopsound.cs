@@ -13,7 +13,7 @@ public class stopsound : MonoBehaviour {
 		// for the sound control
 		
 		soundck = (int)(PlayerPrefs.GetFloat ("soundck") +1);
-		PlayerPrefs.SetFloat ("soundck", (float)soundck);
+		PlayerPrefs.SetFloat ("soundck", soundck);
 		PlayerPrefs.Save ();
 		if (!( PlayerPrefs.GetFloat ("soundck") > 1))  {
 			PlayerPrefs.SetFloat ("vol", 1);

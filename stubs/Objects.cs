@@ -75,7 +75,6 @@ public class Component : Object {
 	internal override bool alive => gameObject.alive;
 	public Transform transform => gameObject.transform;
 	public T GetComponent<T>() => gameObject.GetComponent<T>();
-	public Component GetComponent(Type type) => gameObject.components.Find(type.IsInstanceOfType);
 
 	internal Component Clone(GameObject g) {
 		var c = (Component)MemberwiseClone();
