@@ -6,8 +6,8 @@ public class flurry2 : MonoBehaviour {
 
 	float attempt;
 
-	string levelattempt = "levelattempt";
-	float levelattemptname;
+	string levelattemptname = "levelattempt";
+	float levelattempt;
 	// Use this for initialization
 
 	void Start () 
@@ -15,14 +15,14 @@ public class flurry2 : MonoBehaviour {
 	{
 		// Every Start adds one to the stored attempt count and saves it before the event is
 		// logged.
-		attempt = 1+PlayerPrefs.GetFloat(levelattempt); 
-		PlayerPrefs.SetFloat(levelattempt, attempt);
+		attempt = 1+PlayerPrefs.GetFloat(levelattemptname); 
+		PlayerPrefs.SetFloat(levelattemptname, attempt);
 		PlayerPrefs.Save();
 		eventname="BIKE_RIDER_CARDBOARD: ";
 		// The logged value is read back from PlayerPrefs.
-		levelattemptname = PlayerPrefs.GetFloat(levelattempt);
+		levelattempt = PlayerPrefs.GetFloat(levelattemptname);
 		FlurryManager.logEvent(eventname, new System.Collections.Hashtable { {
-				"Attempt",  levelattemptname
+				"Attempt",  levelattempt
 				
 			}});
 	}
