@@ -42,8 +42,7 @@ transform.position=new Vector3(x,transform.position.y,transform.position.z);
 // Past z 990 the object jumps back to -990 and picks new scenery, which gives an endless road.
 if(transform.position.z>=990){
 city=Random.Range(1,4);
-int z=-990;
-transform.position=new Vector3(transform.position.x,transform.position.y,z);
+transform.position=new Vector3(transform.position.x,transform.position.y,-990);
 }
 
 // Note the mapping: city 3 shows city22 and city 2 shows city33.

@@ -55,8 +55,7 @@ float x=Mathf.Clamp(transform.position.x,-5,5);
 transform.position=new Vector3(x,transform.position.y,transform.position.z);
 if(transform.position.z>=990)
 {
-int z=-990;
-transform.position=new Vector3(transform.position.x,transform.position.y,z);
+transform.position=new Vector3(transform.position.x,transform.position.y,-990);
 }
 // With no tilt the lean eases back toward 0 by 2 per frame. Tilt limits it to -20..20 in steps of
 // 2.
