@@ -43,7 +43,7 @@ public class ShowFps : MonoBehaviour {
                 gui.pixelOffset = (new Vector2(5, 55));
             }
 
-            // For example, 45 frames over 1.5 s gives 30 FPS; line 47 turns that into 33.3 ms and
+            // For example, 45 frames over 1.5 s gives 30 FPS; the ms line turns that into 33.3 ms and
             // guards against dividing by zero.
             float fps = (float)(frames / (timeNow - lastInterval));
             float ms = 1000.0f / Mathf.Max(fps, 0.00001f);
